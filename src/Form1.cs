@@ -723,6 +723,8 @@ namespace MULTI3400
                     sp.StopBits = (StopBits)Enum.Parse(typeof(StopBits), 스탑비트콤보.Text);
                     sp.Open();
                     sp.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandler);
+                    if (Type.GetType("Mono.Runtime") != null) // Mono never raises SerialPort.DataReceived: a thread reads while the port is open
+                        new Thread(() => { try { while (sp.IsOpen) { if (sp.BytesToRead > 0) DataReceivedHandler(sp, null); else Thread.Sleep(20); } } catch (Exception) { } }) { IsBackground = true }.Start();
                 }
                 else
                 {
@@ -810,7 +812,7 @@ namespace MULTI3400
                 int cnt = sp.BytesToRead;
                 byte[] data = new byte[cnt];
 
-                if (sp.BytesToRead > 1)
+                if (sp.BytesToRead > 0)
                 {
                     sp.Read(data, 0, cnt);
                 }

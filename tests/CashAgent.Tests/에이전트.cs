@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Timers;
+using System.Windows.Forms;
+using MULTI3400;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CashAgent.Tests
+{
+    // 실제 Form1 을 돌리는 시험 틀: socat 으로 만든 시리얼 선의 반대쪽에서 장치를, 127.0.0.1:4502 에서 POS 를 맡는다.
+    public class 에이전트 : IDisposable
+    {
+        static int 번호 = 10;
+
+        public Form1 form;
+        public byte[] 첫명령;
+        Process socat;
+        TcpClient 장치;
+        public TcpListener POS서버 = new TcpListener(IPAddress.Loopback, 4502);
+        TcpClient pos;
+        Thread 화면스레드;
+
+        public 에이전트(string 버전 = "MULTI3400", bool POS대기 = true, string 동전1 = "100", string 동전2 = "500", string 지폐1 = "1000", string 지폐2 = "5000")
+        {
+            int n = Interlocked.Increment(ref 번호);
+            string 포트 = "/dev/ttyUSB" + n;
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + 포트 + " tcp-listen:" + (4600 + n) + ",bind=127.0.0.1,reuseaddr") { UseShellExecute = false });
+            for (int i = 0; i < 100 && 장치 == null; i++)
+            {
+                Thread.Sleep(50);
+                try { 장치 = new TcpClient("127.0.0.1", 4600 + n); } catch (SocketException) { }
+            }
+            장치.ReceiveTimeout = 3000;
+
+            환경설정변수 설정 = 환경설정변수.getInstance();
+            설정.방출기버전 = 버전;
+            설정.포트 = 포트;
+            설정.속도 = "9600";
+            설정.패리티 = "None";
+            설정.동전방출기1 = 동전1;
+            설정.동전방출기2 = 동전2;
+            설정.지폐방출기1 = 지폐1;
+            설정.지폐방출기2 = 지폐2;
+            설정.서버아이피 = "127.0.0.1";
+
+            POS서버.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            if (POS대기)
+                POS서버.Start();
+
+            화면스레드 = new Thread(() => { form = new Form1(); Application.Run(form); });
+            화면스레드.SetApartmentState(ApartmentState.STA);
+            화면스레드.Start();
+
+            // 장치는 첫 조회에 2 초 안에 답해야 시리얼 체크 창이 뜨지 않는다
+            첫명령 = 받기(버전 == "MULTI3400" ? 14 : 2);
+            보내기(버전 == "MULTI3400" ? MULTI프레임(0, 0) : BAC프레임(0x18, 0, 0, 0, 0, 0x1B, 0, 0));
+            기다리기(() => 컨트롤<ListBox>("받은데이터리스트").Items.Count > 0);
+            if (POS대기)
+                POS접속();
+        }
+
+        public void POS접속()
+        {
+            IAsyncResult ar = POS서버.BeginAcceptTcpClient(null, null);
+            Assert.True(ar.AsyncWaitHandle.WaitOne(5000), "agent did not connect to the POS");
+            pos = POS서버.EndAcceptTcpClient(ar);
+            pos.ReceiveTimeout = 3000;
+        }
+
+        public T 컨트롤<T>(string 이름)
+        {
+            return (T)typeof(Form1).GetField(이름, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        public void 화면(Action 일)
+        {
+            form.Invoke(일);
+        }
+
+        public void 클릭(string 버튼)
+        {
+            화면(() => 컨트롤<Button>(버튼).PerformClick());
+        }
+
+        public static void 기다리기(Func<bool> 조건, int 밀리초 = 5000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!조건())
+            {
+                Assert.True(sw.ElapsedMilliseconds < 밀리초, "timed out");
+                Thread.Sleep(20);
+            }
+        }
+
+        public byte[] 받기(int 개수)
+        {
+            byte[] data = new byte[개수];
+            int n = 0;
+            while (n < 개수)
+            {
+                int r = 장치.GetStream().Read(data, n, 개수 - n);
+                Assert.True(r > 0, "device line closed");
+                n += r;
+            }
+            return data;
+        }
+
+        // 장치가 받은 것이 더 없음을 확인한다
+        public void 받은것없음(int 밀리초 = 300)
+        {
+            Thread.Sleep(밀리초);
+            Assert.Equal(0, 장치.Available);
+        }
+
+        public void 보내기(byte[] data)
+        {
+            장치.GetStream().Write(data, 0, data.Length);
+        }
+
+        public void POS보내기(string 줄)
+        {
+            byte[] data = Encoding.UTF8.GetBytes(줄);
+            pos.GetStream().Write(data, 0, data.Length);
+        }
+
+        public string POS받기()
+        {
+            byte[] data = new byte[512];
+            int n = pos.GetStream().Read(data, 0, data.Length);
+            return Encoding.UTF8.GetString(data, 0, n);
+        }
+
+        public void POS끊기()
+        {
+            pos.Close();
+        }
+
+        // MULTI3400 상태 프레임: FE 11 12 S1 S2 투입 6개 방출 4개 00 00 CK
+        public static byte[] MULTI프레임(byte s1, byte s2, byte[] 투입 = null, byte[] 방출 = null)
+        {
+            byte[] f = new byte[18];
+            f[0] = 0xFE; f[1] = 0x11; f[2] = 0x12; f[3] = s1; f[4] = s2;
+            if (투입 != null) Array.Copy(투입, 0, f, 5, 6);
+            if (방출 != null) Array.Copy(방출, 0, f, 11, 4);
+            for (int i = 0; i < 17; i++) f[17] ^= f[i];
+            return f;
+        }
+
+        // BAC2400 프레임: 33 0F x T1 a b c d x T2 e f g h x 17 D x
+        public static byte[] BAC프레임(byte t1, byte a, byte b, byte c, byte d, byte t2, byte e, byte f = 0, byte g = 0, byte h = 0, byte 방출중 = 0)
+        {
+            return new byte[] { 0x33, 0x0F, 0, t1, a, b, c, d, 0, t2, e, f, g, h, 0, 0x17, 방출중, 0 };
+        }
+
+        // MULTI3400 명령: FE 0D CMD d3..d12 CK
+        public static byte[] MULTI명령(byte cmd, params byte[] d)
+        {
+            byte[] v = new byte[14];
+            v[0] = 0xFE; v[1] = 0x0D; v[2] = cmd;
+            Array.Copy(d, 0, v, 3, d.Length);
+            for (int i = 0; i < 13; i++) v[13] ^= v[i];
+            return v;
+        }
+
+        public static string 헥스(byte[] data)
+        {
+            return BitConverter.ToString(data).Replace("-", " ");
+        }
+
+        public void Dispose()
+        {
+            if (form != null)
+            {
+                System.Timers.Timer timer1 = (System.Timers.Timer)typeof(Form1).GetField("timer1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                timer1.Elapsed -= (ElapsedEventHandler)Delegate.CreateDelegate(typeof(ElapsedEventHandler), form, typeof(Form1).GetMethod("timer1_Elasped", BindingFlags.Instance | BindingFlags.NonPublic));
+                timer1.Stop();
+                if (pos != null)
+                    pos.Close();
+                Thread.Sleep(100);
+                컨트롤<System.IO.Ports.SerialPort>("sp").Close();
+                화면(() => form.Close());
+                화면스레드.Join(5000);
+            }
+            POS서버.Stop();
+            장치.Close();
+            socat.Kill();
+            socat.WaitForExit();
+        }
+    }
+}
