@@ -7,7 +7,7 @@ gcc -shared -fPIC -o stubs/bin/ptyline.so stubs/ptyline.c -ldl
 if [ -z "${DISPLAY:-}" ]; then
   Xvfb :97 -screen 0 1024x768x24 >/dev/null 2>&1 &
   xvfb=$!
-  trap 'kill $xvfb' EXIT
+  trap 'kill $xvfb 2>/dev/null || true' EXIT
   export DISPLAY=:97
   sleep 1
 fi

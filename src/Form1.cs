@@ -68,6 +68,7 @@ namespace MULTI3400
 
         private void Form_Load(object sender, EventArgs e)
         {
+            this.Load -= new System.EventHandler(this.Form_Load); // Mono raises Load again when trayTimer_Tick re-creates the window handle
             foreach(string s in SerialPort.GetPortNames())
             {
                 컴포트콤보.Items.Add(s);
@@ -127,7 +128,8 @@ namespace MULTI3400
                 Tray_Icon.ContextMenuStrip = this.Context_TrayIcon;
 
                 MethodInfo mi = typeof(NotifyIcon).GetMethod("ShowContextMenu", BindingFlags.Instance | BindingFlags.NonPublic);
-                mi.Invoke(this.Tray_Icon, null);
+                if (mi != null) // Mono's NotifyIcon has no ShowContextMenu and opens Context_TrayIcon by itself
+                    mi.Invoke(this.Tray_Icon, null);
             }
         }
 
@@ -723,8 +725,8 @@ namespace MULTI3400
                     sp.StopBits = (StopBits)Enum.Parse(typeof(StopBits), 스탑비트콤보.Text);
                     sp.Open();
                     sp.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandler);
-                    if (Type.GetType("Mono.Runtime") != null) // Mono never raises SerialPort.DataReceived: a thread reads while the port is open
-                        new Thread(() => { try { while (sp.IsOpen) { if (sp.BytesToRead > 0) DataReceivedHandler(sp, null); else Thread.Sleep(20); } } catch (Exception) { } }) { IsBackground = true }.Start();
+                    if (Type.GetType("Mono.Runtime") != null) // Mono never raises SerialPort.DataReceived: while the port is open, a thread hands waiting bytes to the window's thread
+                        new Thread(() => { while (sp.IsOpen && !IsDisposed) { try { if (sp.BytesToRead > 0) Invoke(new MethodInvoker(() => { if (sp.IsOpen) DataReceivedHandler(sp, null); })); } catch (Exception) { } Thread.Sleep(20); } }) { IsBackground = true }.Start();
                 }
                 else
                 {

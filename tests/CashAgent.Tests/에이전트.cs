@@ -186,8 +186,8 @@ namespace CashAgent.Tests
                 if (pos != null)
                     pos.Close();
                 Thread.Sleep(100);
-                컨트롤<System.IO.Ports.SerialPort>("sp").Close();
-                화면(() => form.Close());
+                if (화면스레드.IsAlive)
+                    화면(() => { 컨트롤<System.IO.Ports.SerialPort>("sp").Close(); form.Close(); });
                 화면스레드.Join(5000);
             }
             POS서버.Stop();
