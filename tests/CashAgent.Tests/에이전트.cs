@@ -91,12 +91,13 @@ namespace CashAgent.Tests
             화면(() => 컨트롤<Button>(버튼).PerformClick());
         }
 
-        public static void 기다리기(Func<bool> 조건, int 밀리초 = 5000)
+        // 창의 스레드에서 조건을 보며 설 때까지 기다린다 (창이 프레임을 반쯤 처리한 때를 보지 않도록)
+        public void 기다리기(Func<bool> 조건)
         {
             Stopwatch sw = Stopwatch.StartNew();
-            while (!조건())
+            while (!(form.IsDisposed ? 조건() : (bool)form.Invoke(조건)))
             {
-                Assert.True(sw.ElapsedMilliseconds < 밀리초, "timed out");
+                Assert.True(sw.ElapsedMilliseconds < 5000, "timed out");
                 Thread.Sleep(20);
             }
         }

@@ -22,7 +22,7 @@ namespace CashAgent.Tests
             {
                 ListBox 목록 = a.컨트롤<ListBox>("받은데이터리스트");
                 a.보내기(에이전트.MULTI프레임(0x01, 0));
-                에이전트.기다리기(() => a.컨트롤<CheckBox>("지폐식별기1ON체크").Checked);
+                a.기다리기(() => a.컨트롤<CheckBox>("지폐식별기1ON체크").Checked);
                 Assert.Equal(에이전트.헥스(에이전트.MULTI프레임(0x01, 0)) + " ", 목록.Items[목록.Items.Count - 1]);
 
                 byte[] 틀린것 = 에이전트.MULTI프레임(0x40, 0);
@@ -33,7 +33,7 @@ namespace CashAgent.Tests
                 마지막[17] ^= 0xFF;
                 a.보내기(마지막);
                 a.보내기(new byte[] { 0xFE });
-                에이전트.기다리기(() => (string)목록.Items[목록.Items.Count - 1] == 에이전트.헥스(마지막) + " ");
+                a.기다리기(() => (string)목록.Items[목록.Items.Count - 1] == 에이전트.헥스(마지막) + " ");
                 Assert.Equal(100, 목록.Items.Count);
                 Assert.Equal(99, 목록.SelectedIndex);
                 Assert.False(a.컨트롤<CheckBox>("HP1ERROR체크").Checked || a.컨트롤<CheckBox>("HP2ERROR체크").Checked);
@@ -49,12 +49,12 @@ namespace CashAgent.Tests
             using (에이전트 a = new 에이전트())
             {
                 a.보내기(에이전트.MULTI프레임(0xA5, 0x02, new byte[] { 1, 2, 3, 0, 1, 0 }, new byte[] { 1, 1, 2, 1 }));
-                에이전트.기다리기(() => a.컨트롤<TextBox>("방출금액박스").Text == "7600");
+                a.기다리기(() => a.컨트롤<TextBox>("방출금액박스").Text == "7600");
                 Assert.Equal("14100", a.컨트롤<TextBox>("투입금액박스").Text);
                 Assert.Equal(new[] { true, false, true, false, false, true, false, true, true, false }, 상태(a));
 
                 a.보내기(에이전트.MULTI프레임(0x5A, 0x01));
-                에이전트.기다리기(() => a.컨트롤<TextBox>("방출금액박스").Text == "0");
+                a.기다리기(() => a.컨트롤<TextBox>("방출금액박스").Text == "0");
                 Assert.Equal(new[] { false, true, false, true, true, false, true, false, false, true }, 상태(a));
             }
         }
@@ -65,16 +65,16 @@ namespace CashAgent.Tests
             using (에이전트 a = new 에이전트("BAC2400"))
             {
                 a.보내기(에이전트.BAC프레임(0x18, 1, 1, 0, 0, 0x1B, 0x41, 0, 0, 0, 1));
-                에이전트.기다리기(() => a.컨트롤<TextBox>("투입금액박스").Text == "6000");
+                a.기다리기(() => a.컨트롤<TextBox>("투입금액박스").Text == "6000");
                 Assert.Equal(new[] { false, false, true, false, true, false, false, true, false, false }, 상태(a));
 
                 a.보내기(에이전트.BAC프레임(0x08, 0, 0, 2, 1, 0x0B, 0x01));
-                에이전트.기다리기(() => a.컨트롤<TextBox>("투입금액박스").Text == "6700");
+                a.기다리기(() => a.컨트롤<TextBox>("투입금액박스").Text == "6700");
                 Assert.True(a.컨트롤<CheckBox>("동전식별기ON체크").Checked);
                 Assert.False(a.컨트롤<CheckBox>("방출중체크").Checked);
 
                 a.보내기(에이전트.BAC프레임(0x15, 1, 0, 2, 0, 0x16, 0x01, 0, 0x04, 0x08));
-                에이전트.기다리기(() => a.컨트롤<TextBox>("방출금액박스").Text == "2100");
+                a.기다리기(() => a.컨트롤<TextBox>("방출금액박스").Text == "2100");
                 Assert.Equal(new[] { false, true, true, false, false, true, false, true, false, true }, 상태(a));
             }
         }
@@ -84,7 +84,7 @@ namespace CashAgent.Tests
         {
             using (에이전트 a = new 에이전트())
             {
-                에이전트.기다리기(() => !a.form.Visible);
+                a.기다리기(() => !a.form.Visible);
                 Thread.Sleep(500);
                 Assert.Equal("CLOSE", a.컨트롤<Button>("오픈버튼").Text);
                 a.POS보내기("출금|600");
@@ -98,7 +98,7 @@ namespace CashAgent.Tests
         {
             using (에이전트 a = new 에이전트())
             {
-                에이전트.기다리기(() => !a.form.Visible);
+                a.기다리기(() => !a.form.Visible);
                 Assert.False(a.form.ShowInTaskbar);
 
                 NotifyIcon 아이콘 = a.컨트롤<NotifyIcon>("Tray_Icon");
@@ -107,14 +107,14 @@ namespace CashAgent.Tests
                 누르기("OnMouseClick", MouseButtons.Right);
 
                 누르기("OnMouseDoubleClick", MouseButtons.Left);
-                에이전트.기다리기(() => a.form.Visible && a.form.ShowInTaskbar && a.form.WindowState == FormWindowState.Normal);
+                a.기다리기(() => a.form.Visible && a.form.ShowInTaskbar && a.form.WindowState == FormWindowState.Normal);
 
                 a.화면(() => { a.form.ShowInTaskbar = false; a.form.Visible = false; });
                 a.화면(() => a.컨트롤<ToolStripMenuItem>("showToolStripMenuItem").PerformClick());
-                에이전트.기다리기(() => a.form.Visible && a.form.ShowInTaskbar);
+                a.기다리기(() => a.form.Visible && a.form.ShowInTaskbar);
 
                 a.화면(() => a.컨트롤<ToolStripMenuItem>("exitToolStripMenuItem").PerformClick());
-                에이전트.기다리기(() => a.form.IsDisposed);
+                a.기다리기(() => a.form.IsDisposed);
             }
         }
     }
