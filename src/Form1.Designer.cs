@@ -44,6 +44,7 @@ namespace MULTI3400
             this.프롤우컨트롤콤보 = new System.Windows.Forms.ComboBox();
             this.오픈버튼 = new System.Windows.Forms.Button();
             this.데이터클리어버튼 = new System.Windows.Forms.Button();
+            this.에러리셋버튼 = new System.Windows.Forms.Button();
             this.받은데이터리스트 = new System.Windows.Forms.ListBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.BD2일괄라디오 = new System.Windows.Forms.RadioButton();
@@ -266,6 +267,16 @@ namespace MULTI3400
             this.데이터클리어버튼.Text = "DATA\r\nCLEAR";
             this.데이터클리어버튼.UseVisualStyleBackColor = true;
             this.데이터클리어버튼.Click += new System.EventHandler(this.데이터클리어버튼_Click);
+            // 
+            // 에러리셋버튼
+            // 
+            this.에러리셋버튼.Location = new System.Drawing.Point(224, 140);
+            this.에러리셋버튼.Name = "에러리셋버튼";
+            this.에러리셋버튼.Size = new System.Drawing.Size(92, 48);
+            this.에러리셋버튼.TabIndex = 52;
+            this.에러리셋버튼.Text = "ERROR\r\nRESET";
+            this.에러리셋버튼.UseVisualStyleBackColor = true;
+            this.에러리셋버튼.Click += new System.EventHandler(this.에러리셋버튼_Click);
             // 
             // 받은데이터리스트
             // 
@@ -952,6 +963,7 @@ namespace MULTI3400
             this.Controls.Add(this.label18);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.받은데이터리스트);
+            this.Controls.Add(this.에러리셋버튼);
             this.Controls.Add(this.데이터클리어버튼);
             this.Controls.Add(this.오픈버튼);
             this.Controls.Add(this.프롤우컨트롤콤보);
@@ -1001,6 +1013,7 @@ namespace MULTI3400
         private System.Windows.Forms.ComboBox 프롤우컨트롤콤보;
         private System.Windows.Forms.Button 오픈버튼;
         private System.Windows.Forms.Button 데이터클리어버튼;
+        private System.Windows.Forms.Button 에러리셋버튼;
         private System.Windows.Forms.ListBox 받은데이터리스트;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.RadioButton BD2일괄라디오;

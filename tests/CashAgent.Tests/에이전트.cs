@@ -56,13 +56,15 @@ namespace CashAgent.Tests
             if (POS대기)
                 POS서버.Start();
 
-            화면스레드 = new Thread(() => { form = new Form1(); Application.Run(form); });
+            ManualResetEvent 보임 = new ManualResetEvent(false);
+            화면스레드 = new Thread(() => { form = new Form1(); form.Shown += (s, e) => 보임.Set(); Application.Run(form); });
             화면스레드.SetApartmentState(ApartmentState.STA);
             화면스레드.Start();
 
             // 장치는 첫 조회에 2 초 안에 답해야 시리얼 체크 창이 뜨지 않는다
             첫명령 = 받기(버전 == "MULTI3400" ? 14 : 2);
             보내기(버전 == "MULTI3400" ? MULTI프레임(0, 0) : BAC프레임(0x18, 0, 0, 0, 0, 0x1B, 0, 0));
+            Assert.True(보임.WaitOne(5000), "Form_Load did not end");
             기다리기(() => 컨트롤<ListBox>("받은데이터리스트").Items.Count > 0);
             if (POS대기)
                 POS접속();
@@ -170,6 +172,15 @@ namespace CashAgent.Tests
             Array.Copy(d, 0, v, 3, d.Length);
             for (int i = 0; i < 13; i++) v[13] ^= v[i];
             return v;
+        }
+
+        // BAC2400 명령: 머리 두 바이트, 값, 끝에 세 번째 바이트부터의 XOR
+        public static byte[] BAC명령(params byte[] v)
+        {
+            byte[] f = new byte[v.Length + 1];
+            Array.Copy(v, f, v.Length);
+            for (int i = 2; i < v.Length; i++) f[v.Length] ^= v[i];
+            return f;
         }
 
         public static string 헥스(byte[] data)
