@@ -671,6 +671,8 @@ namespace MULTI3400
 
                         default:
                             tx = Encoding.Default.GetBytes(item[0] + "|" + "NOK" + "|" + "메시지 파싱 실패");
+                            if (mTcpClient != null && mTcpClient.Client.Connected == true)
+                                mTcpClient.GetStream().BeginWrite(tx, 0, tx.Length, onCompleteWriteToServer, mTcpClient);
                             break;
                     }
 

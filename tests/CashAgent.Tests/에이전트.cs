@@ -65,7 +65,7 @@ namespace CashAgent.Tests
             첫명령 = 받기(버전 == "MULTI3400" ? 14 : 2);
             보내기(버전 == "MULTI3400" ? MULTI프레임(0, 0) : BAC프레임(0x18, 0, 0, 0, 0, 0x1B, 0, 0));
             Assert.True(보임.WaitOne(5000), "Form_Load did not end");
-            기다리기(() => 컨트롤<ListBox>("받은데이터리스트").Items.Count > 0);
+            기다리기(() => 컨트롤<bool>("시리얼체크") && 컨트롤<List<byte>>("bList").Count == 0); // 답을 다 해석했다
             if (POS대기)
                 POS접속();
         }
@@ -135,11 +135,18 @@ namespace CashAgent.Tests
             pos.GetStream().Write(data, 0, data.Length);
         }
 
-        public string POS받기()
+        // POS 가 받은 것: 기대한 만큼의 바이트를 읽어 견준다 (에이전트의 답에는 줄 끝이 없다)
+        public void POS받음(string 기대)
         {
             byte[] data = new byte[512];
-            int n = pos.GetStream().Read(data, 0, data.Length);
-            return Encoding.UTF8.GetString(data, 0, n);
+            int n = 0, 길이 = Encoding.UTF8.GetByteCount(기대);
+            while (n < 길이)
+            {
+                int r = pos.GetStream().Read(data, n, 길이 - n);
+                Assert.True(r > 0, "POS connection closed");
+                n += r;
+            }
+            Assert.Equal(기대, Encoding.UTF8.GetString(data, 0, n));
         }
 
         public void POS끊기()
