@@ -68,7 +68,7 @@ namespace MULTI3400
 
         private void Form_Load(object sender, EventArgs e)
         {
-            this.Load -= new System.EventHandler(this.Form_Load); // Mono raises Load again when trayTimer_Tick re-creates the window handle
+            this.Load -= new System.EventHandler(this.Form_Load); //모노는 창을 다시 만들 때 Load를 또 부릅니다.
             foreach(string s in SerialPort.GetPortNames())
             {
                 컴포트콤보.Items.Add(s);
@@ -128,7 +128,7 @@ namespace MULTI3400
                 Tray_Icon.ContextMenuStrip = this.Context_TrayIcon;
 
                 MethodInfo mi = typeof(NotifyIcon).GetMethod("ShowContextMenu", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (mi != null) // Mono's NotifyIcon has no ShowContextMenu and opens Context_TrayIcon by itself
+                if (mi != null) //모노는 ShowContextMenu가 없고 메뉴를 직접 엽니다.
                     mi.Invoke(this.Tray_Icon, null);
             }
         }
@@ -727,8 +727,12 @@ namespace MULTI3400
                     sp.StopBits = (StopBits)Enum.Parse(typeof(StopBits), 스탑비트콤보.Text);
                     sp.Open();
                     sp.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandler);
-                    if (Type.GetType("Mono.Runtime") != null) // Mono never raises SerialPort.DataReceived: while the port is open, a thread hands waiting bytes to the window's thread
-                        new Thread(() => { while (sp.IsOpen && !IsDisposed) { try { if (sp.BytesToRead > 0) Invoke(new MethodInvoker(() => { if (sp.IsOpen) DataReceivedHandler(sp, null); })); } catch (Exception) { } Thread.Sleep(20); } }) { IsBackground = true }.Start();
+                    if (Type.GetType("Mono.Runtime") != null) //모노는 DataReceived 이벤트가 없어 읽기 쓰레드를 시작합니다.
+                    {
+                        Thread r = new Thread(new ThreadStart(시리얼읽기함수));
+                        r.IsBackground = true;
+                        r.Start();
+                    }
                 }
                 else
                 {
@@ -804,6 +808,28 @@ namespace MULTI3400
                 {
                     Application.Restart();
                 }
+            }
+        }
+
+        private void 시리얼읽기함수()
+        {
+            while (sp.IsOpen && !IsDisposed)
+            {
+                try
+                {
+                    if (sp.BytesToRead > 0)
+                    {
+                        Invoke(new MethodInvoker(() =>
+                        {
+                            if (sp.IsOpen)
+                                DataReceivedHandler(sp, null);
+                        }));
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                Thread.Sleep(20);
             }
         }
 
