@@ -58,12 +58,15 @@ namespace MULTI3400
 
         string listitem = "";
         List<byte> bList = new List<byte>();
+        Control 창쓰레드 = new Control(); //창을 다시 만들어도 남는 핸들로 다른 쓰레드의 일을 창의 쓰레드에 넘깁니다.
 
         public Form1()
         {
             CheckForIllegalCrossThreadCalls = false;
 
             InitializeComponent();
+            창쓰레드.CreateControl();
+            components.Add(창쓰레드);
         }
 
         private void Form_Load(object sender, EventArgs e)
@@ -89,6 +92,7 @@ namespace MULTI3400
 
             TCPClientStart();
             timer1.Interval = 1000;
+            timer1.SynchronizingObject = 창쓰레드; //타이머도 창의 쓰레드에서 돕니다.
             timer1.Elapsed += timer1_Elasped;
 
             오픈버튼.PerformClick();
@@ -221,6 +225,11 @@ namespace MULTI3400
 
         private void onCompleteReadFromServerStream(IAsyncResult iar)
         {
+            if (창쓰레드.InvokeRequired) //POS 메시지는 창의 쓰레드에서 처리합니다.
+            {
+                창쓰레드.BeginInvoke(new AsyncCallback(onCompleteReadFromServerStream), iar);
+                return;
+            }
             DataTable products = new DataTable();
             var client = (TcpClient)iar.AsyncState;
             try
@@ -685,6 +694,11 @@ namespace MULTI3400
             }
             catch (Exception ex)
             {
+                if (client.Connected) //파싱에 실패해도 다음 메시지를 읽습니다.
+                {
+                    mRx = new byte[512];
+                    client.GetStream().BeginRead(mRx, 0, mRx.Length, onCompleteReadFromServerStream, client);
+                }
                 MessageBox.Show(ex.Message);
                 bConnected = false;
             }
@@ -819,7 +833,7 @@ namespace MULTI3400
                 {
                     if (sp.BytesToRead > 0)
                     {
-                        Invoke(new MethodInvoker(() =>
+                        창쓰레드.Invoke(new MethodInvoker(() =>
                         {
                             if (sp.IsOpen)
                                 DataReceivedHandler(sp, null);
@@ -836,6 +850,15 @@ namespace MULTI3400
         private void DataReceivedHandler(object sender, SerialDataReceivedEventArgs e)
         {
             
+            if (창쓰레드.InvokeRequired) //시리얼 이벤트는 창의 쓰레드에서 처리합니다.
+            {
+                창쓰레드.BeginInvoke(new MethodInvoker(() =>
+                {
+                    if (sp.IsOpen)
+                        DataReceivedHandler(sender, e);
+                }));
+                return;
+            }
             try
             {
                 SerialPort sp = (SerialPort)sender;
@@ -853,7 +876,7 @@ namespace MULTI3400
                     if (환경설정변수.getInstance().방출기버전.Equals("MULTI3400"))
                     {
                         //    FE 0D 10 00 00 01 12 02 08 00 00 00 00 00 00 1C 
-                        if (b == 0xFE && bList.Count > 0)
+                        if (b == 0xFE && bList.Count > 0 && (bList.Count < 2 || bList[1] != bList.Count))
                         { 
                             listitem = "";
                             foreach (byte sendb in bList)
@@ -871,7 +894,7 @@ namespace MULTI3400
                             bList.Clear();
                         }
 
-                        if (b == 0xFE)
+                        if (b == 0xFE && (bList.Count < 2 || bList[1] != bList.Count))
                         {
                             
                             bList.Clear();
@@ -920,7 +943,7 @@ namespace MULTI3400
                     }
                     else
                     {
-                        if(b == 0x33 && bList.Count > 0)
+                        if(b == 0x33 && bList.Count > 0 && (bList.Count < 2 || bList[1] != bList.Count - 2))
                         {
                             listitem = "";
                             foreach (byte sendb in bList)
@@ -938,7 +961,7 @@ namespace MULTI3400
                             bList.Clear();
                         }
 
-                        if (b == 0x33)
+                        if (b == 0x33 && (bList.Count < 2 || bList[1] != bList.Count - 2))
                         {
                             bList.Clear();
                             bList.Add(0x33);
@@ -1029,7 +1052,7 @@ namespace MULTI3400
                                 투입금액박스.Text = (lhopper1 + lhopper2 + lbill1 + lbill2 + lbill3 + lbill4).ToString();
                                 방출금액박스.Text = (hopper1 + hopper2 + bill1 + bill2).ToString();
 
-                                if (HP1ERROR체크.Checked || HP2ERROR체크.Checked || BD1ERROR체크.Checked || BD2ERROR체크.Checked)
+                                if (출금액 != 0 && (HP1ERROR체크.Checked || HP2ERROR체크.Checked || BD1ERROR체크.Checked || BD2ERROR체크.Checked))
                                 {
                                     tx = Encoding.Default.GetBytes("출금" + "|" + "NOK" + "|" + Convert.ToDouble(출금요청금액) + "|" + Convert.ToDouble(hopper1+hopper2+bill1+bill2));
                                     if (mTcpClient != null && mTcpClient.Client.Connected == true)

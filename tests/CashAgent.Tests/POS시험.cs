@@ -120,6 +120,20 @@ namespace CashAgent.Tests
         }
 
         [Fact]
+        public void 값이_빠진_메시지는_알리고_다음_명령도_받는다()
+        {
+            using (에이전트 a = new 에이전트())
+            {
+                a.POS보내기("입금|3000");
+                a.기다리기(() => System.Windows.Forms.Application.OpenForms.Count > 1); // 알림 창
+                a.화면(() => System.Windows.Forms.Application.OpenForms[1].Close());
+                a.POS보내기("에러클리어");
+                장치가_받음(a, 에이전트.MULTI명령(0x10, 0, 7));
+                a.POS받음("에러클리어|OK");
+            }
+        }
+
+        [Fact]
         public void POS가_없다가_생기거나_끊었다_다시_열리면_다시_접속한다()
         {
             using (에이전트 a = new 에이전트(POS대기: false))

@@ -96,11 +96,18 @@ namespace CashAgent.Tests
         public void 기다리기(Func<bool> 조건)
         {
             Stopwatch sw = Stopwatch.StartNew();
-            while (!(form.IsDisposed ? 조건() : (bool)form.Invoke(조건)))
+            while (!된다(조건))
             {
                 Assert.True(sw.ElapsedMilliseconds < 5000, "timed out");
                 Thread.Sleep(20);
             }
+        }
+
+        // 모노는 트레이로 숨거나 보일 때 창 핸들을 다시 만든다: 그동안 Invoke 가 내는 예외는 아직 아님으로 본다
+        bool 된다(Func<bool> 조건)
+        {
+            try { return form.IsDisposed ? 조건() : (bool)form.Invoke(조건); }
+            catch (InvalidOperationException) { return false; }
         }
 
         public byte[] 받기(int 개수)

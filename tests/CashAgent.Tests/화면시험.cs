@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -24,6 +25,17 @@ namespace CashAgent.Tests
                 a.보내기(에이전트.MULTI프레임(0x01, 0));
                 a.기다리기(() => a.컨트롤<CheckBox>("지폐식별기1ON체크").Checked);
                 Assert.Equal(에이전트.헥스(에이전트.MULTI프레임(0x01, 0)) + " ", 목록.Items[목록.Items.Count - 1]);
+
+                byte[] 끝이FE = 에이전트.MULTI프레임(0, 0, new byte[] { 0, 0, 3, 0, 0, 0 });
+                Assert.Equal(0xFE, 끝이FE[17]); // 체크섬이 시작 바이트와 같아도 해석한다
+                a.보내기(끝이FE);
+                a.기다리기(() => a.컨트롤<TextBox>("투입금액박스").Text == "3000");
+
+                byte[] 나눈것 = 에이전트.MULTI프레임(0x04, 0);
+                a.보내기(나눈것.Take(17).ToArray());
+                a.기다리기(() => a.컨트롤<List<byte>>("bList").Count == 17);
+                a.보내기(new[] { 나눈것[17] }); // 한 바이트만 와도 읽는다
+                a.기다리기(() => a.컨트롤<CheckBox>("동전식별기ON체크").Checked);
 
                 byte[] 틀린것 = 에이전트.MULTI프레임(0x40, 0);
                 틀린것[17] ^= 0xFF;
@@ -76,6 +88,11 @@ namespace CashAgent.Tests
                 a.보내기(에이전트.BAC프레임(0x15, 1, 0, 2, 0, 0x16, 0x01, 0, 0x04, 0x08));
                 a.기다리기(() => a.컨트롤<TextBox>("방출금액박스").Text == "2100");
                 Assert.Equal(new[] { false, true, true, false, false, true, false, true, false, true }, 상태(a));
+
+                byte[] 끝이33 = 에이전트.BAC프레임(0x18, 2, 0, 0, 0, 0x1B, 0);
+                끝이33[17] = 0x33; // 끝 바이트가 시작 바이트와 같아도 해석한다
+                a.보내기(끝이33);
+                a.기다리기(() => a.컨트롤<TextBox>("투입금액박스").Text == "2700");
             }
         }
 
