@@ -248,11 +248,11 @@ namespace MULTI3400
                         case "입금":
                             {
 
-                                입금액 = double.Parse(item[1].ToString());
+                                입금액 = double.Parse(item[1]);
                                 출금요청금액 = 0;
                                 출금액 = 0;
 
-                                최대투입금액 = Int32.Parse(item[2].ToString());
+                                최대투입금액 = Int32.Parse(item[2]);
 
                                 if(환경설정변수.getInstance().방출기버전.Equals("MULTI3400"))
                                 {
@@ -262,7 +262,7 @@ namespace MULTI3400
                                     명령전송(value);
 
                                     //제어설정
-                                    int setcontrol = (int)1;
+                                    int setcontrol = 1;
                                     setcontrol += 2;
                                     setcontrol += 4;
                                     setcontrol += 8;
@@ -271,7 +271,7 @@ namespace MULTI3400
                                     //현금인식종료
                                     int cash = 16;
 
-                                    double truncate = (double.Parse(item[2].ToString()) / 1000);
+                                    double truncate = (double.Parse(item[2]) / 1000);
 
                                     value[2] = 제어CMD;
                                     value[3] = BitConverter.GetBytes(setcontrol)[0];
@@ -299,7 +299,7 @@ namespace MULTI3400
                                         value[8] = 0x00;
 
                                         for (int i = 2; i < 8; i++)
-                                            value[8] ^= ((byte)value[i]);
+                                            value[8] ^= value[i];
 
                                         sp.Write(value, 0, value.Length);
                                         Thread.Sleep(100);
@@ -323,14 +323,14 @@ namespace MULTI3400
                                     value[4] = 0x02;
                                     value[5] = 0x00;
                                     for (int i = 2; i < 5; i++)
-                                        value[5] ^= ((byte)value[i]);
+                                        value[5] ^= value[i];
                                     sp.Write(value, 0, value.Length);
                                     Thread.Sleep(100);
 
                                     value[4] = 0x01;
                                     value[5] = 0x00;
                                     for (int i = 2; i < 5; i++)
-                                        value[5] ^= ((byte)value[i]);
+                                        value[5] ^= value[i];
                                     sp.Write(value, 0, value.Length);
                                     Thread.Sleep(100);
 
@@ -344,14 +344,14 @@ namespace MULTI3400
                                     value[5] = 0x00;
                                     value[6] = 0x00;
                                     for (int i = 2; i < 6; i++)
-                                        value[6] ^= ((byte)value[i]);
+                                        value[6] ^= value[i];
                                     sp.Write(value, 0, value.Length);
                                     Thread.Sleep(100);
 
                                     value[4] = 0x01;
                                     value[6] = 0x00;
                                     for (int i = 2; i < 6; i++)
-                                        value[6] ^= ((byte)value[i]);
+                                        value[6] ^= value[i];
                                     sp.Write(value, 0, value.Length);
                                     Thread.Sleep(100);
                                 }
@@ -394,7 +394,7 @@ namespace MULTI3400
                                         value[8] = 0x00;
 
                                         for (int i = 2; i < 8; i++)
-                                            value[8] ^= ((byte)value[i]);
+                                            value[8] ^= value[i];
 
                                         sp.Write(value, 0, value.Length);
                                         Thread.Sleep(100);
@@ -409,7 +409,7 @@ namespace MULTI3400
                                     value[4] = 0x00;//입금
                                     value[5] = 0x00;
                                     for (int i = 2; i < 5; i++)
-                                        value[5] ^= ((byte)value[i]);
+                                        value[5] ^= value[i];
                                     sp.Write(value, 0, value.Length);
                                     Thread.Sleep(100);
 
@@ -423,7 +423,7 @@ namespace MULTI3400
                                     value[5] = 0x00;
                                     value[6] = 0x00;
                                     for (int i = 2; i < 6; i++)
-                                        value[6] ^= ((byte)value[i]);
+                                        value[6] ^= value[i];
                                     sp.Write(value, 0, value.Length);
                                     Thread.Sleep(100);
                                 }
@@ -432,8 +432,8 @@ namespace MULTI3400
 
                                 //출금
                                 //호퍼1,호퍼2,지폐1,지폐2
-                                출금액 = double.Parse(item[1].ToString());
-                                출금요청금액 = double.Parse(item[1].ToString());
+                                출금액 = double.Parse(item[1]);
+                                출금요청금액 = double.Parse(item[1]);
                                 입금액 = 0;
 
                                 int 호퍼1 = 0;
@@ -544,7 +544,7 @@ namespace MULTI3400
                                     value[8] = 0x00;
 
                                     for (int i = 2; i < 8; i++)
-                                        value[8] ^= ((byte)value[i]);
+                                        value[8] ^= value[i];
 
                                     sp.Write(value, 0, value.Length);
                                 }
@@ -591,7 +591,7 @@ namespace MULTI3400
                                     value[8] = 0x00;
                                     
                                     for (int i = 2; i < 8; i++)
-                                        value[8] ^= ((byte)value[i]);
+                                        value[8] ^= value[i];
 
                                     sp.Write(value, 0, value.Length);
 
@@ -639,7 +639,7 @@ namespace MULTI3400
                                     value[8] = 0x00;
 
                                     for (int i = 2; i < 8; i++)
-                                        value[8] ^= ((byte)value[i]);
+                                        value[8] ^= value[i];
 
                                     sp.Write(value, 0, value.Length);
                                 }
@@ -671,7 +671,7 @@ namespace MULTI3400
                                     value[8] = 0x00;
 
                                     for (int i = 2; i < 8; i++)
-                                        value[8] ^= ((byte)value[i]);
+                                        value[8] ^= value[i];
 
                                     sp.Write(value, 0, value.Length);
                                 }
@@ -765,9 +765,9 @@ namespace MULTI3400
                     if (환경설정변수.getInstance().방출기버전.Equals("MULTI3400"))
                     {
 
-                        int getcontrol = (int)(일괄라디오.Checked == true ? 1 : 0);
-                        getcontrol += (int)(투입누계라디오.Checked == true ? 2 : 0);
-                        getcontrol += (int)(방출누계라디오.Checked == true ? 8 : 0);
+                        int getcontrol = (일괄라디오.Checked == true ? 1 : 0);
+                        getcontrol += (투입누계라디오.Checked == true ? 2 : 0);
+                        getcontrol += (방출누계라디오.Checked == true ? 8 : 0);
 
                         byte[] value = new byte[14];
                         value[0] = STX;
@@ -872,7 +872,7 @@ namespace MULTI3400
 
                 foreach (byte b in data)
                 {
-                    Console.WriteLine((int)b);
+                    Console.WriteLine(b);
                     if (환경설정변수.getInstance().방출기버전.Equals("MULTI3400"))
                     {
                         //    FE 0D 10 00 00 01 12 02 08 00 00 00 00 00 00 1C 
@@ -1018,17 +1018,17 @@ namespace MULTI3400
                     //지폐방출기 1bit 동전방출기 2bit 지폐식별기 1bit 동전식별기 2bit
                     //1111 1111
                     string statPrint = UtilMath.hex2binary(tmpList[3]);
-                    HP2ERROR체크.Checked = (statPrint.Substring(0, 1).Equals("1") ? true : false);  //hopper2 error
-                    HP1ERROR체크.Checked = (statPrint.Substring(1, 1).Equals("1") ? true : false);  //hopper1 error
-                    지폐식별기2ERROR체크.Checked = (statPrint.Substring(2, 1).Equals("1") ? true : false);  //bill validator2 error
-                    지폐식별기1ERROR체크.Checked = (statPrint.Substring(3, 1).Equals("1") ? true : false);  //bill validator1 error
-                    방출중체크.Checked = (statPrint.Substring(4, 1).Equals("1") ? true : false);  //dispensing
-                    동전식별기ON체크.Checked = (statPrint.Substring(5, 1).Equals("1") ? true : false);  //coin acceptor1 on
-                    지폐식별기2ON체크.Checked = (statPrint.Substring(6, 1).Equals("1") ? true : false);  //bv2 on
-                    지폐식별기1ON체크.Checked = (statPrint.Substring(7, 1).Equals("1") ? true : false);  //bv1 on
+                    HP2ERROR체크.Checked = statPrint.Substring(0, 1).Equals("1");  //hopper2 error
+                    HP1ERROR체크.Checked = statPrint.Substring(1, 1).Equals("1");  //hopper1 error
+                    지폐식별기2ERROR체크.Checked = statPrint.Substring(2, 1).Equals("1");  //bill validator2 error
+                    지폐식별기1ERROR체크.Checked = statPrint.Substring(3, 1).Equals("1");  //bill validator1 error
+                    방출중체크.Checked = statPrint.Substring(4, 1).Equals("1");  //dispensing
+                    동전식별기ON체크.Checked = statPrint.Substring(5, 1).Equals("1");  //coin acceptor1 on
+                    지폐식별기2ON체크.Checked = statPrint.Substring(6, 1).Equals("1");  //bv2 on
+                    지폐식별기1ON체크.Checked = statPrint.Substring(7, 1).Equals("1");  //bv1 on
                     string statPrint2 = UtilMath.hex2binary(tmpList[4]);
-                    BD2ERROR체크.Checked = (statPrint2.Substring(6, 1).Equals("1") ? true : false);  //bd2 error
-                    BD1ERROR체크.Checked = (statPrint2.Substring(7, 1).Equals("1") ? true : false);  //bd1 error
+                    BD2ERROR체크.Checked = statPrint2.Substring(6, 1).Equals("1");  //bd2 error
+                    BD1ERROR체크.Checked = statPrint2.Substring(7, 1).Equals("1");  //bd1 error
 
                     시리얼체크 = true;
 
@@ -1044,24 +1044,24 @@ namespace MULTI3400
                                 long lbill4 = Convert.ToInt64(tmpList[10], 16) * 50000;
 
 
-                                long hopper1 = (long)(Convert.ToUInt32(tmpList[11], 16)) * (HP1금액콤보.Text.Equals("NONE") | HP1금액콤보.Text.Equals("") ? 0 : long.Parse(HP1금액콤보.Text));
-                                long hopper2 = (long)(Convert.ToUInt32(tmpList[12], 16)) * (HP2금액콤보.Text.Equals("NONE") | HP2금액콤보.Text.Equals("") ? 0 : long.Parse(HP2금액콤보.Text));
-                                long bill1 = (long)(Convert.ToUInt32(tmpList[13], 16)) * (BD1금액콤보.Text.Equals("NONE") | BD1금액콤보.Text.Equals("") ? 0 : long.Parse(BD1금액콤보.Text));
-                                long bill2 = (long)(Convert.ToUInt32(tmpList[14], 16)) * (BD2금액콤보.Text.Equals("NONE") | BD2금액콤보.Text.Equals("") ? 0 : long.Parse(BD2금액콤보.Text));
+                                long hopper1 = Convert.ToUInt32(tmpList[11], 16) * (HP1금액콤보.Text.Equals("NONE") | HP1금액콤보.Text.Equals("") ? 0 : long.Parse(HP1금액콤보.Text));
+                                long hopper2 = Convert.ToUInt32(tmpList[12], 16) * (HP2금액콤보.Text.Equals("NONE") | HP2금액콤보.Text.Equals("") ? 0 : long.Parse(HP2금액콤보.Text));
+                                long bill1 = Convert.ToUInt32(tmpList[13], 16) * (BD1금액콤보.Text.Equals("NONE") | BD1금액콤보.Text.Equals("") ? 0 : long.Parse(BD1금액콤보.Text));
+                                long bill2 = Convert.ToUInt32(tmpList[14], 16) * (BD2금액콤보.Text.Equals("NONE") | BD2금액콤보.Text.Equals("") ? 0 : long.Parse(BD2금액콤보.Text));
 
                                 투입금액박스.Text = (lhopper1 + lhopper2 + lbill1 + lbill2 + lbill3 + lbill4).ToString();
                                 방출금액박스.Text = (hopper1 + hopper2 + bill1 + bill2).ToString();
 
                                 if (출금액 != 0 && (HP1ERROR체크.Checked || HP2ERROR체크.Checked || BD1ERROR체크.Checked || BD2ERROR체크.Checked))
                                 {
-                                    tx = Encoding.Default.GetBytes("출금" + "|" + "NOK" + "|" + Convert.ToDouble(출금요청금액) + "|" + Convert.ToDouble(hopper1+hopper2+bill1+bill2));
+                                    tx = Encoding.Default.GetBytes("출금" + "|" + "NOK" + "|" + 출금요청금액 + "|" + Convert.ToDouble(hopper1+hopper2+bill1+bill2));
                                     if (mTcpClient != null && mTcpClient.Client.Connected == true)
                                         mTcpClient.GetStream().BeginWrite(tx, 0, tx.Length, onCompleteWriteToServer, mTcpClient);
                                 }
 
                                 if (출금액 != 0 && Convert.ToInt32(출금액) == Convert.ToInt32(hopper1) + Convert.ToInt32(hopper2) + Convert.ToInt32(bill1) + Convert.ToInt32(bill2))
                                 {
-                                    tx = Encoding.Default.GetBytes("출금" + "|" + "OK" + "|" + Convert.ToDouble(출금액));
+                                    tx = Encoding.Default.GetBytes("출금" + "|" + "OK" + "|" + 출금액);
                                     if (mTcpClient != null && mTcpClient.Client.Connected == true)
                                         mTcpClient.GetStream().BeginWrite(tx, 0, tx.Length, onCompleteWriteToServer, mTcpClient);
 
@@ -1123,10 +1123,10 @@ namespace MULTI3400
                         case "15": //출금
                             {
 
-                                hopper1 = (long)(Convert.ToUInt32(tmpList[4], 16)) * (HP1금액콤보.Text.Equals("NONE") | HP1금액콤보.Text.Equals("") ? 0 : long.Parse(HP1금액콤보.Text));
-                                hopper2 = (long)(Convert.ToUInt32(tmpList[5], 16)) * (HP2금액콤보.Text.Equals("NONE") | HP2금액콤보.Text.Equals("") ? 0 : long.Parse(HP2금액콤보.Text));
-                                bill1 = (long)(Convert.ToUInt32(tmpList[6], 16)) * (BD1금액콤보.Text.Equals("NONE") | BD1금액콤보.Text.Equals("") ? 0 : long.Parse(BD1금액콤보.Text));
-                                bill2 = (long)(Convert.ToUInt32(tmpList[7], 16)) * (BD2금액콤보.Text.Equals("NONE") | BD2금액콤보.Text.Equals("") ? 0 : long.Parse(BD2금액콤보.Text));
+                                hopper1 = Convert.ToUInt32(tmpList[4], 16) * (HP1금액콤보.Text.Equals("NONE") | HP1금액콤보.Text.Equals("") ? 0 : long.Parse(HP1금액콤보.Text));
+                                hopper2 = Convert.ToUInt32(tmpList[5], 16) * (HP2금액콤보.Text.Equals("NONE") | HP2금액콤보.Text.Equals("") ? 0 : long.Parse(HP2금액콤보.Text));
+                                bill1 = Convert.ToUInt32(tmpList[6], 16) * (BD1금액콤보.Text.Equals("NONE") | BD1금액콤보.Text.Equals("") ? 0 : long.Parse(BD1금액콤보.Text));
+                                bill2 = Convert.ToUInt32(tmpList[7], 16) * (BD2금액콤보.Text.Equals("NONE") | BD2금액콤보.Text.Equals("") ? 0 : long.Parse(BD2금액콤보.Text));
 
                                 방출금액박스.Text = (hopper1 + hopper2 + bill1 + bill2).ToString();
                                 break;
@@ -1156,33 +1156,33 @@ namespace MULTI3400
                         case "16":
                             {
                                 string status1m = UtilMath.hex2binary(tmpList[10]);
-                                HP1ERROR체크.Checked = (status1m.Substring(5, 1).Equals("1") || status1m.Substring(6, 1).Equals("1") || status1m.Substring(7, 1).Equals("1") ? true : false);
+                                HP1ERROR체크.Checked = status1m.Substring(5, 1).Equals("1") || status1m.Substring(6, 1).Equals("1") || status1m.Substring(7, 1).Equals("1");
 
                                 status1m = UtilMath.hex2binary(tmpList[11]);
-                                HP2ERROR체크.Checked = (status1m.Substring(5, 1).Equals("1") || status1m.Substring(6, 1).Equals("1") || status1m.Substring(7, 1).Equals("1") ? true : false);
+                                HP2ERROR체크.Checked = status1m.Substring(5, 1).Equals("1") || status1m.Substring(6, 1).Equals("1") || status1m.Substring(7, 1).Equals("1");
 
                                  status1m = UtilMath.hex2binary(tmpList[12]);
-                                BD1ERROR체크.Checked = (status1m.Substring(5, 1).Equals("1") || status1m.Substring(6, 1).Equals("1") || status1m.Substring(7, 1).Equals("1") ? true : false);
+                                BD1ERROR체크.Checked = status1m.Substring(5, 1).Equals("1") || status1m.Substring(6, 1).Equals("1") || status1m.Substring(7, 1).Equals("1");
 
                                  status1m = UtilMath.hex2binary(tmpList[13]);
-                                BD2ERROR체크.Checked = (status1m.Substring(5, 1).Equals("1") || status1m.Substring(6, 1).Equals("1") || status1m.Substring(7, 1).Equals("1") ? true : false);
+                                BD2ERROR체크.Checked = status1m.Substring(5, 1).Equals("1") || status1m.Substring(6, 1).Equals("1") || status1m.Substring(7, 1).Equals("1");
 
                                 break;
                             }
                         case "0B":
                             {
                                 string status1m = UtilMath.hex2binary(tmpList[10]);
-                                동전식별기ON체크.Checked = (status1m.Substring(7, 1).Equals("1") ? true : false);
+                                동전식별기ON체크.Checked = status1m.Substring(7, 1).Equals("1");
                                 break;
                             }
                         case "1B":
                             {
                                 string status1m = UtilMath.hex2binary(tmpList[10]);
-                                지폐식별기1ON체크.Checked = (status1m.Substring(7, 1).Equals("1") ? true : false);
-                                지폐식별기2ON체크.Checked = (status1m.Substring(3, 1).Equals("1") ? true : false);
+                                지폐식별기1ON체크.Checked = status1m.Substring(7, 1).Equals("1");
+                                지폐식별기2ON체크.Checked = status1m.Substring(3, 1).Equals("1");
 
-                                지폐식별기1ERROR체크.Checked = (status1m.Substring(5, 1).Equals("1") ? true : false);
-                                지폐식별기2ERROR체크.Checked = (status1m.Substring(1, 1).Equals("1") ? true : false);
+                                지폐식별기1ERROR체크.Checked = status1m.Substring(5, 1).Equals("1");
+                                지폐식별기2ERROR체크.Checked = status1m.Substring(1, 1).Equals("1");
                                 break;
                             }
                     }
@@ -1190,14 +1190,14 @@ namespace MULTI3400
                     if (length > 15 && tmpList[15] == "17")
                     {
                         string status1m = UtilMath.hex2binary(tmpList[16]);
-                        방출중체크.Checked = (status1m.Substring(7, 1).Equals("1") ? true : false);
+                        방출중체크.Checked = status1m.Substring(7, 1).Equals("1");
                     }
 
                     
 
                     if (출금액 != 0 && Convert.ToInt32(출금액) == Convert.ToInt32(hopper1) + Convert.ToInt32(hopper2) + Convert.ToInt32(bill1) + Convert.ToInt32(bill2))
                     {
-                        tx = Encoding.Default.GetBytes("출금" + "|" + "OK" + "|" + Convert.ToDouble(출금액));
+                        tx = Encoding.Default.GetBytes("출금" + "|" + "OK" + "|" + 출금액);
                         if (mTcpClient != null && mTcpClient.Client.Connected == true)
                             mTcpClient.GetStream().BeginWrite(tx, 0, tx.Length, onCompleteWriteToServer, mTcpClient);
 
@@ -1208,7 +1208,7 @@ namespace MULTI3400
                     {
                         if (HP1ERROR체크.Checked || HP2ERROR체크.Checked || BD1ERROR체크.Checked || BD2ERROR체크.Checked)
                         {
-                            tx = Encoding.Default.GetBytes("출금" + "|" + "NOK" + "|" + Convert.ToDouble(출금요청금액) + "|" + Convert.ToDouble(hopper1 + hopper2 + bill1 + bill2));
+                            tx = Encoding.Default.GetBytes("출금" + "|" + "NOK" + "|" + 출금요청금액 + "|" + Convert.ToDouble(hopper1 + hopper2 + bill1 + bill2));
                             if (mTcpClient != null && mTcpClient.Client.Connected == true)
                                 mTcpClient.GetStream().BeginWrite(tx, 0, tx.Length, onCompleteWriteToServer, mTcpClient);
                         }
@@ -1234,7 +1234,7 @@ namespace MULTI3400
                             value[4] = 0x00;//정지
                             value[5] = 0x00;
                             for (int i = 2; i < 5; i++)
-                                value[5] ^= ((byte)value[i]);
+                                value[5] ^= value[i];
 
                             sp.Write(value, 0, value.Length);
                             Thread.Sleep(100);
@@ -1249,7 +1249,7 @@ namespace MULTI3400
                             value[5] = 0x00;
                             value[6] = 0x00;
                             for (int i = 2; i < 6; i++)
-                                value[6] ^= ((byte)value[i]);
+                                value[6] ^= value[i];
                             sp.Write(value, 0, value.Length);
                             Thread.Sleep(100);
 
@@ -1340,7 +1340,7 @@ namespace MULTI3400
                 value2[8] = 0x00;
 
                 for (int i = 2; i < 8; i++)
-                    value2[8] ^= ((byte)value2[i]);
+                    value2[8] ^= value2[i];
 
                 sp.Write(value2, 0, value2.Length);
 
@@ -1355,18 +1355,18 @@ namespace MULTI3400
         {
             if (환경설정변수.getInstance().방출기버전.Equals("MULTI3400"))
             {
-                int setcontrol = (int)(BV1체크.Checked == true ? 1 : 0);
-                setcontrol += (int)(BV2체크.Checked == true ? 2 : 0);
-                setcontrol += (int)(COIN체크.Checked == true ? 4 : 0);
-                setcontrol += (int)(투입금클리어체크.Checked == true ? 8 : 0);
-                setcontrol += (int)(방출금클리어체크.Checked == true ? 16 : 0);
+                int setcontrol = (BV1체크.Checked == true ? 1 : 0);
+                setcontrol += (BV2체크.Checked == true ? 2 : 0);
+                setcontrol += (COIN체크.Checked == true ? 4 : 0);
+                setcontrol += (투입금클리어체크.Checked == true ? 8 : 0);
+                setcontrol += (방출금클리어체크.Checked == true ? 16 : 0);
 
 
 
-                int cash = (int)(HP1R체크.Checked == true ? 1 : 0);
-                cash += (int)(BD1R체크.Checked == true ? 2 : 0);
-                cash += (int)(BD2R체크.Checked == true ? 4 : 0);
-                cash += (int)(누계클리어체크.Checked == true ? 16 : 0);
+                int cash = (HP1R체크.Checked == true ? 1 : 0);
+                cash += (BD1R체크.Checked == true ? 2 : 0);
+                cash += (BD2R체크.Checked == true ? 4 : 0);
+                cash += (누계클리어체크.Checked == true ? 16 : 0);
 
                 double truncate = Math.Truncate(Double.Parse(최대투입금액박스.Text) / 1000);
 
@@ -1400,7 +1400,7 @@ namespace MULTI3400
                 }
                 value[5] = 0x00;
                 for (int i = 2; i < 5; i++)
-                    value[5] ^= ((byte)value[i]);
+                    value[5] ^= value[i];
                 sp.Write(value, 0, value.Length);
                 Thread.Sleep(100);
 
@@ -1409,7 +1409,7 @@ namespace MULTI3400
                     value[4] = 0x01;
                     value[5] = 0x00;
                     for (int i = 2; i < 5; i++)
-                        value[5] ^= ((byte)value[i]);
+                        value[5] ^= value[i];
                     sp.Write(value, 0, value.Length);
                     Thread.Sleep(100);
                 }
@@ -1438,7 +1438,7 @@ namespace MULTI3400
                 value[5] = 0x00;
                 value[6] = 0x00;
                 for (int i = 2; i < 6; i++)
-                    value[6] ^= ((byte)value[i]);
+                    value[6] ^= value[i];
                 sp.Write(value, 0, value.Length);
                 Thread.Sleep(100);
 
@@ -1447,7 +1447,7 @@ namespace MULTI3400
                     value[4] = 0x01;
                     value[6] = 0x00;
                     for (int i = 2; i < 6; i++)
-                        value[6] ^= ((byte)value[i]);
+                        value[6] ^= value[i];
                     sp.Write(value, 0, value.Length);
                     Thread.Sleep(100);
                 }
@@ -1486,7 +1486,7 @@ namespace MULTI3400
                 value[8] = 0x00;
 
                 for (int i = 2; i < 8; i++)
-                    value[8] ^= ((byte)value[i]);
+                    value[8] ^= value[i];
 
                 sp.Write(value, 0, value.Length);
             }
@@ -1506,9 +1506,9 @@ namespace MULTI3400
 
         private void 조회명령버튼_Click(object sender, EventArgs e)
         {
-            int getcontrol = (int)(일괄라디오.Checked == true ? 1 : 0);
-            getcontrol += (int)(투입누계라디오.Checked == true ? 2 : 0);
-            getcontrol += (int)(방출누계라디오.Checked == true ? 8 : 0);
+            int getcontrol = (일괄라디오.Checked == true ? 1 : 0);
+            getcontrol += (투입누계라디오.Checked == true ? 2 : 0);
+            getcontrol += (방출누계라디오.Checked == true ? 8 : 0);
 
             byte[] value = new byte[14];
             value[0] = STX;
