@@ -3,7 +3,6 @@ using System.IO.Ports;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
-using System.Data;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -51,10 +50,8 @@ namespace MULTI3400
         SerialPort sp = new SerialPort();
 
         byte[] tx;
-        string 서버아이피 = "127.0.0.1";
 
         System.Timers.Timer timer1 = new System.Timers.Timer();
-        System.Windows.Forms.Timer jobTimer = new System.Windows.Forms.Timer();
 
         string listitem = "";
         List<byte> bList = new List<byte>();
@@ -187,7 +184,7 @@ namespace MULTI3400
                     bConnecting = true;
                     mTcpClient.Close();
                     mTcpClient = new TcpClient();
-                    mTcpClient.BeginConnect(환경설정변수.getInstance().서버아이피, 4502, onCompleteConnect, mTcpClient);
+                    mTcpClient.BeginConnect(환경설정변수.getInstance().서버아이피, iPort, onCompleteConnect, mTcpClient);
                 }
             timer1.Enabled = true;
         }
@@ -230,7 +227,6 @@ namespace MULTI3400
                 창쓰레드.BeginInvoke(new AsyncCallback(onCompleteReadFromServerStream), iar);
                 return;
             }
-            DataTable products = new DataTable();
             var client = (TcpClient)iar.AsyncState;
             try
             {
@@ -876,7 +872,7 @@ namespace MULTI3400
                     if (환경설정변수.getInstance().방출기버전.Equals("MULTI3400"))
                     {
                         //    FE 0D 10 00 00 01 12 02 08 00 00 00 00 00 00 1C 
-                        if (b == 0xFE && bList.Count > 0 && (bList.Count < 2 || bList[1] != bList.Count))
+                        if (b == STX && bList.Count > 0 && (bList.Count < 2 || bList[1] != bList.Count))
                         { 
                             listitem = "";
                             foreach (byte sendb in bList)
@@ -894,11 +890,11 @@ namespace MULTI3400
                             bList.Clear();
                         }
 
-                        if (b == 0xFE && (bList.Count < 2 || bList[1] != bList.Count))
+                        if (b == STX && (bList.Count < 2 || bList[1] != bList.Count))
                         {
                             
                             bList.Clear();
-                            bList.Add(0xFE);
+                            bList.Add(STX);
                             
                         }
                         else
