@@ -41,7 +41,7 @@ namespace MULTI3400
             this.데이터비트콤보 = new System.Windows.Forms.ComboBox();
             this.패리티콤보 = new System.Windows.Forms.ComboBox();
             this.스탑비트콤보 = new System.Windows.Forms.ComboBox();
-            this.프롤우컨트롤콤보 = new System.Windows.Forms.ComboBox();
+            this.플로우컨트롤콤보 = new System.Windows.Forms.ComboBox();
             this.오픈버튼 = new System.Windows.Forms.Button();
             this.데이터클리어버튼 = new System.Windows.Forms.Button();
             this.에러리셋버튼 = new System.Windows.Forms.Button();
@@ -234,19 +234,19 @@ namespace MULTI3400
             this.스탑비트콤보.Size = new System.Drawing.Size(121, 20);
             this.스탑비트콤보.TabIndex = 10;
             // 
-            // 프롤우컨트롤콤보
+            // 플로우컨트롤콤보
             // 
-            this.프롤우컨트롤콤보.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.프롤우컨트롤콤보.FormattingEnabled = true;
-            this.프롤우컨트롤콤보.Items.AddRange(new object[] {
+            this.플로우컨트롤콤보.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.플로우컨트롤콤보.FormattingEnabled = true;
+            this.플로우컨트롤콤보.Items.AddRange(new object[] {
             "None",
             "LF",
             "CR",
             "CR + LF"});
-            this.프롤우컨트롤콤보.Location = new System.Drawing.Point(97, 168);
-            this.프롤우컨트롤콤보.Name = "프롤우컨트롤콤보";
-            this.프롤우컨트롤콤보.Size = new System.Drawing.Size(121, 20);
-            this.프롤우컨트롤콤보.TabIndex = 11;
+            this.플로우컨트롤콤보.Location = new System.Drawing.Point(97, 168);
+            this.플로우컨트롤콤보.Name = "플로우컨트롤콤보";
+            this.플로우컨트롤콤보.Size = new System.Drawing.Size(121, 20);
+            this.플로우컨트롤콤보.TabIndex = 11;
             // 
             // 오픈버튼
             // 
@@ -966,7 +966,7 @@ namespace MULTI3400
             this.Controls.Add(this.에러리셋버튼);
             this.Controls.Add(this.데이터클리어버튼);
             this.Controls.Add(this.오픈버튼);
-            this.Controls.Add(this.프롤우컨트롤콤보);
+            this.Controls.Add(this.플로우컨트롤콤보);
             this.Controls.Add(this.스탑비트콤보);
             this.Controls.Add(this.패리티콤보);
             this.Controls.Add(this.데이터비트콤보);
@@ -1010,7 +1010,7 @@ namespace MULTI3400
         private System.Windows.Forms.ComboBox 데이터비트콤보;
         private System.Windows.Forms.ComboBox 패리티콤보;
         private System.Windows.Forms.ComboBox 스탑비트콤보;
-        private System.Windows.Forms.ComboBox 프롤우컨트롤콤보;
+        private System.Windows.Forms.ComboBox 플로우컨트롤콤보;
         private System.Windows.Forms.Button 오픈버튼;
         private System.Windows.Forms.Button 데이터클리어버튼;
         private System.Windows.Forms.Button 에러리셋버튼;

@@ -80,7 +80,7 @@ namespace MULTI3400
             데이터비트콤보.SelectedIndex = 0;
             패리티콤보.SelectedItem = 환경설정변수.getInstance().패리티;
             스탑비트콤보.SelectedIndex = 0;
-            프롤우컨트롤콤보.SelectedIndex = 0;
+            플로우컨트롤콤보.SelectedIndex = 0;
 
             HP1금액콤보.SelectedItem = 환경설정변수.getInstance().동전방출기1;
             HP2금액콤보.SelectedItem = 환경설정변수.getInstance().동전방출기2;
@@ -90,7 +90,7 @@ namespace MULTI3400
             TCPClientStart();
             timer1.Interval = 1000;
             timer1.SynchronizingObject = 창쓰레드; //타이머도 창의 쓰레드에서 돕니다.
-            timer1.Elapsed += timer1_Elasped;
+            timer1.Elapsed += timer1_Elapsed;
 
             오픈버튼.PerformClick();
 
@@ -174,7 +174,7 @@ namespace MULTI3400
             this.Close();
         }
 
-        private void timer1_Elasped(object sender, EventArgs e)
+        private void timer1_Elapsed(object sender, EventArgs e)
         {
             timer1.Enabled = false;
             bConnected = mTcpClient.Connected;

@@ -206,7 +206,7 @@ namespace CashAgent.Tests
             if (form != null)
             {
                 System.Timers.Timer timer1 = (System.Timers.Timer)typeof(Form1).GetField("timer1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                timer1.Elapsed -= (ElapsedEventHandler)Delegate.CreateDelegate(typeof(ElapsedEventHandler), form, typeof(Form1).GetMethod("timer1_Elasped", BindingFlags.Instance | BindingFlags.NonPublic));
+                timer1.Elapsed -= (ElapsedEventHandler)Delegate.CreateDelegate(typeof(ElapsedEventHandler), form, typeof(Form1).GetMethod("timer1_Elapsed", BindingFlags.Instance | BindingFlags.NonPublic));
                 timer1.Stop();
                 if (pos != null)
                     pos.Close();
