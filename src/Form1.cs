@@ -1013,18 +1013,18 @@ namespace MULTI3400
                 {
                     //지폐방출기 1bit 동전방출기 2bit 지폐식별기 1bit 동전식별기 2bit
                     //1111 1111
-                    string statPrint = UtilMath.hex2binary(tmpList[3]);
-                    HP2ERROR체크.Checked = statPrint.Substring(0, 1).Equals("1");  //hopper2 error
-                    HP1ERROR체크.Checked = statPrint.Substring(1, 1).Equals("1");  //hopper1 error
-                    지폐식별기2ERROR체크.Checked = statPrint.Substring(2, 1).Equals("1");  //bill validator2 error
-                    지폐식별기1ERROR체크.Checked = statPrint.Substring(3, 1).Equals("1");  //bill validator1 error
-                    방출중체크.Checked = statPrint.Substring(4, 1).Equals("1");  //dispensing
-                    동전식별기ON체크.Checked = statPrint.Substring(5, 1).Equals("1");  //coin acceptor1 on
-                    지폐식별기2ON체크.Checked = statPrint.Substring(6, 1).Equals("1");  //bv2 on
-                    지폐식별기1ON체크.Checked = statPrint.Substring(7, 1).Equals("1");  //bv1 on
-                    string statPrint2 = UtilMath.hex2binary(tmpList[4]);
-                    BD2ERROR체크.Checked = statPrint2.Substring(6, 1).Equals("1");  //bd2 error
-                    BD1ERROR체크.Checked = statPrint2.Substring(7, 1).Equals("1");  //bd1 error
+                    string status1 = UtilMath.hex2binary(tmpList[3]);
+                    HP2ERROR체크.Checked = status1.Substring(0, 1).Equals("1");  //hopper2 error
+                    HP1ERROR체크.Checked = status1.Substring(1, 1).Equals("1");  //hopper1 error
+                    지폐식별기2ERROR체크.Checked = status1.Substring(2, 1).Equals("1");  //bill validator2 error
+                    지폐식별기1ERROR체크.Checked = status1.Substring(3, 1).Equals("1");  //bill validator1 error
+                    방출중체크.Checked = status1.Substring(4, 1).Equals("1");  //dispensing
+                    동전식별기ON체크.Checked = status1.Substring(5, 1).Equals("1");  //coin acceptor1 on
+                    지폐식별기2ON체크.Checked = status1.Substring(6, 1).Equals("1");  //bv2 on
+                    지폐식별기1ON체크.Checked = status1.Substring(7, 1).Equals("1");  //bv1 on
+                    string status2 = UtilMath.hex2binary(tmpList[4]);
+                    BD2ERROR체크.Checked = status2.Substring(6, 1).Equals("1");  //bd2 error
+                    BD1ERROR체크.Checked = status2.Substring(7, 1).Equals("1");  //bd1 error
 
                     시리얼체크 = true;
 
@@ -1151,42 +1151,42 @@ namespace MULTI3400
                     {
                         case "16":
                             {
-                                string status1m = UtilMath.hex2binary(tmpList[10]);
-                                HP1ERROR체크.Checked = status1m.Substring(5, 1).Equals("1") || status1m.Substring(6, 1).Equals("1") || status1m.Substring(7, 1).Equals("1");
+                                string status = UtilMath.hex2binary(tmpList[10]);
+                                HP1ERROR체크.Checked = status.Substring(5, 1).Equals("1") || status.Substring(6, 1).Equals("1") || status.Substring(7, 1).Equals("1");
 
-                                status1m = UtilMath.hex2binary(tmpList[11]);
-                                HP2ERROR체크.Checked = status1m.Substring(5, 1).Equals("1") || status1m.Substring(6, 1).Equals("1") || status1m.Substring(7, 1).Equals("1");
+                                status = UtilMath.hex2binary(tmpList[11]);
+                                HP2ERROR체크.Checked = status.Substring(5, 1).Equals("1") || status.Substring(6, 1).Equals("1") || status.Substring(7, 1).Equals("1");
 
-                                 status1m = UtilMath.hex2binary(tmpList[12]);
-                                BD1ERROR체크.Checked = status1m.Substring(5, 1).Equals("1") || status1m.Substring(6, 1).Equals("1") || status1m.Substring(7, 1).Equals("1");
+                                 status = UtilMath.hex2binary(tmpList[12]);
+                                BD1ERROR체크.Checked = status.Substring(5, 1).Equals("1") || status.Substring(6, 1).Equals("1") || status.Substring(7, 1).Equals("1");
 
-                                 status1m = UtilMath.hex2binary(tmpList[13]);
-                                BD2ERROR체크.Checked = status1m.Substring(5, 1).Equals("1") || status1m.Substring(6, 1).Equals("1") || status1m.Substring(7, 1).Equals("1");
+                                 status = UtilMath.hex2binary(tmpList[13]);
+                                BD2ERROR체크.Checked = status.Substring(5, 1).Equals("1") || status.Substring(6, 1).Equals("1") || status.Substring(7, 1).Equals("1");
 
                                 break;
                             }
                         case "0B":
                             {
-                                string status1m = UtilMath.hex2binary(tmpList[10]);
-                                동전식별기ON체크.Checked = status1m.Substring(7, 1).Equals("1");
+                                string status = UtilMath.hex2binary(tmpList[10]);
+                                동전식별기ON체크.Checked = status.Substring(7, 1).Equals("1");
                                 break;
                             }
                         case "1B":
                             {
-                                string status1m = UtilMath.hex2binary(tmpList[10]);
-                                지폐식별기1ON체크.Checked = status1m.Substring(7, 1).Equals("1");
-                                지폐식별기2ON체크.Checked = status1m.Substring(3, 1).Equals("1");
+                                string status = UtilMath.hex2binary(tmpList[10]);
+                                지폐식별기1ON체크.Checked = status.Substring(7, 1).Equals("1");
+                                지폐식별기2ON체크.Checked = status.Substring(3, 1).Equals("1");
 
-                                지폐식별기1ERROR체크.Checked = status1m.Substring(5, 1).Equals("1");
-                                지폐식별기2ERROR체크.Checked = status1m.Substring(1, 1).Equals("1");
+                                지폐식별기1ERROR체크.Checked = status.Substring(5, 1).Equals("1");
+                                지폐식별기2ERROR체크.Checked = status.Substring(1, 1).Equals("1");
                                 break;
                             }
                     }
 
                     if (length > 15 && tmpList[15] == "17")
                     {
-                        string status1m = UtilMath.hex2binary(tmpList[16]);
-                        방출중체크.Checked = status1m.Substring(7, 1).Equals("1");
+                        string status = UtilMath.hex2binary(tmpList[16]);
+                        방출중체크.Checked = status.Substring(7, 1).Equals("1");
                     }
 
                     
@@ -1293,22 +1293,22 @@ namespace MULTI3400
         {
             if (환경설정변수.getInstance().방출기버전.Equals("MULTI3400"))
             {
-                byte[] value2 = new byte[14];
-                value2[0] = STX;
-                value2[1] = BC;
-                value2[2] = 방출CMD;
-                value2[3] = BitConverter.GetBytes(Int32.Parse(HP1박스.Text))[0];
-                value2[4] = BitConverter.GetBytes(Int32.Parse(HP2박스.Text))[0];
-                value2[5] = BitConverter.GetBytes(Int32.Parse(BD1박스.Text))[0];
-                value2[6] = BitConverter.GetBytes(Int32.Parse(BD2박스.Text))[0];
+                byte[] value = new byte[14];
+                value[0] = STX;
+                value[1] = BC;
+                value[2] = 방출CMD;
+                value[3] = BitConverter.GetBytes(Int32.Parse(HP1박스.Text))[0];
+                value[4] = BitConverter.GetBytes(Int32.Parse(HP2박스.Text))[0];
+                value[5] = BitConverter.GetBytes(Int32.Parse(BD1박스.Text))[0];
+                value[6] = BitConverter.GetBytes(Int32.Parse(BD2박스.Text))[0];
 
-                value2[8] = BitConverter.GetBytes(HP1일괄라디오.Checked)[0];
-                value2[9] = BitConverter.GetBytes(HP2일괄라디오.Checked)[0];
-                value2[10] = BitConverter.GetBytes(BD1일괄라디오.Checked)[0];
-                value2[11] = BitConverter.GetBytes(BD2일괄라디오.Checked)[0];
+                value[8] = BitConverter.GetBytes(HP1일괄라디오.Checked)[0];
+                value[9] = BitConverter.GetBytes(HP2일괄라디오.Checked)[0];
+                value[10] = BitConverter.GetBytes(BD1일괄라디오.Checked)[0];
+                value[11] = BitConverter.GetBytes(BD2일괄라디오.Checked)[0];
 
            
-                명령전송(value2);
+                명령전송(value);
 
                 HP1박스.Text = "0";
                 HP2박스.Text = "0";
@@ -1322,23 +1322,23 @@ namespace MULTI3400
             }
             else
             {
-                byte[] value2 = new byte[9];
-                value2[0] = 0x73;
-                value2[1] = 0x8C;
-                value2[2] = 0x05;
-                value2[3] = 0x00;
+                byte[] value = new byte[9];
+                value[0] = 0x73;
+                value[1] = 0x8C;
+                value[2] = 0x05;
+                value[3] = 0x00;
 
-                value2[4] = BitConverter.GetBytes(Int32.Parse(HP1박스.Text))[0];
-                value2[5] = BitConverter.GetBytes(Int32.Parse(HP2박스.Text))[0];
-                value2[6] = BitConverter.GetBytes(Int32.Parse(BD1박스.Text))[0];
-                value2[7] = BitConverter.GetBytes(Int32.Parse(BD2박스.Text))[0];
+                value[4] = BitConverter.GetBytes(Int32.Parse(HP1박스.Text))[0];
+                value[5] = BitConverter.GetBytes(Int32.Parse(HP2박스.Text))[0];
+                value[6] = BitConverter.GetBytes(Int32.Parse(BD1박스.Text))[0];
+                value[7] = BitConverter.GetBytes(Int32.Parse(BD2박스.Text))[0];
 
-                value2[8] = 0x00;
+                value[8] = 0x00;
 
                 for (int i = 2; i < 8; i++)
-                    value2[8] ^= value2[i];
+                    value[8] ^= value[i];
 
-                sp.Write(value2, 0, value2.Length);
+                sp.Write(value, 0, value.Length);
 
                 HP1박스.Text = "0";
                 HP2박스.Text = "0";
