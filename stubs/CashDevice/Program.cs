@@ -75,8 +75,13 @@ namespace CashDevice
                 for (int i = 0; i < n; i++)
                     버퍼.Add(data[i]);
                 int 길이;
-                while ((길이 = 명령길이(버퍼)) > 0 && 버퍼.Count >= 길이)
+                while ((길이 = 명령길이(버퍼)) != 0 && 버퍼.Count >= 길이)
                 {
+                    if (길이 < 0)
+                    {
+                        버퍼.RemoveAt(0);
+                        continue;
+                    }
                     byte[] 명령 = 버퍼.GetRange(0, 길이).ToArray();
                     버퍼.RemoveRange(0, 길이);
                     Console.WriteLine("<- " + BitConverter.ToString(명령).Replace("-", " "));
@@ -88,8 +93,6 @@ namespace CashDevice
                             BAC명령(명령);
                     }
                 }
-                if (길이 < 0)
-                    버퍼.RemoveAt(0);
             }
             Console.WriteLine("선이 끊겼다");
             Environment.Exit(0);
